@@ -21,7 +21,7 @@ public class Mailer : Object
             try  
             { 
  
-              MailMessage mail = new MailMessage();              
+              using MailMessage mail = new MailMessage();              
  
               mail.IsBodyHtml = true; 
               mail.From = new MailAddress(From); 
@@ -32,7 +32,7 @@ public class Mailer : Object
               // not escaped.
               mail.Body = "<body>" + Body + "</body>"; 
               mail.Sender = new MailAddress(From);              
-              SmtpClient client=new SmtpClient();
+              using SmtpClient client=new SmtpClient();
               client.Host = Properties.Settings.Default.SMTPServer; 
               client.Port=Convert.ToInt32(Properties.Settings.Default.SMTPPort);
               client.DeliveryMethod = SmtpDeliveryMethod.Network; 
