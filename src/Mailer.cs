@@ -16,7 +16,7 @@ public class Mailer : Object
         public static bool SendEmail(string To, string From, string 
                                         Subject, string Body)   
         {
-            bool b = true;
+            bool sent = true;
  
             try  
             { 
@@ -52,11 +52,11 @@ public class Mailer : Object
             } 
             catch (Exception) 
             {                 
-                b=false; 
+                sent=false; 
             } 
  
  
-           return b;
+           return sent;
         }
  
     }
