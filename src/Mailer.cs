@@ -40,11 +40,10 @@ public class Mailer : Object
               // authentication applies.
               if (Properties.Settings.Default.SMTPUsername!="")
               {
-                System.Net.NetworkCredential cred=new NetworkCredential(
+                client.UseDefaultCredentials=false;
+                client.Credentials=new NetworkCredential(
                     Properties.Settings.Default.SMTPUsername, 
                     Properties.Settings.Default.SMTPPassword); 
-                client.UseDefaultCredentials=false;
-                client.Credentials=cred; 
               }
               // Send blocks until the server accepts or rejects the message.
               client.Send(mail);
